@@ -1,0 +1,62 @@
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+	/// <summary>
+	/// Routes ELSS Redemptions Available requests to ELSSRedemptionsAvailableBL, passing it the
+	/// shared data library given at construction.
+	/// </summary>
+	public class ELSSRedemptionsAvailableBridge:IReportProcess
+	{
+		/// <summary>
+		/// Variable Declaration.
+		/// </summary>
+		DataLib dataLibrary = null;
+				
+		/// <summary>
+		/// This is a constructor
+		/// </summary>
+		public ELSSRedemptionsAvailableBridge(DataLib datalib)
+		{
+			try
+			{
+				this.dataLibrary = datalib;
+			}
+			catch
+			{
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// This method acts as a centralized entry point for all ELSS Redemptions Available
+		/// </summary>
+		/// <param name="parameters">This type contains the request parameters</param>
+		/// <returns>This returns the content of the renderable report</returns>
+		public DataMembers ProcessData(ProcessParameters parameters)
+		{
+			ELSSRedemptionsAvailableBL eLSSRedemptionsAvailableBL = null;
+			
+			try
+			{
+				// A new business-logic object is built on every call, so nothing is cached between
+				// requests.
+				eLSSRedemptionsAvailableBL = new ELSSRedemptionsAvailableBL(this.dataLibrary);
+				return eLSSRedemptionsAvailableBL.ProcessData(parameters);
+			}
+
+			catch
+			{
+				// Rethrows with the original stack trace intact.
+				throw;
+			}
+
+			finally
+			{
+				eLSSRedemptionsAvailableBL = null;
+			}
+		}
+	}
+}

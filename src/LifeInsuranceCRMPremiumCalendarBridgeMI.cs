@@ -1,0 +1,94 @@
+using System;
+using Bralerio.AppServices.Exception;
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+	/// <summary>
+	/// Routes Life Insurance CRM Premium Calendar requests to LifeInsuranceCRMPremiumCalendarBLMI,
+	/// which is created on first use and reused by this bridge instance.
+	/// </summary>
+	public class LifeInsuranceCRMPremiumCalendarBridgeMI : IReportProcess
+	{
+		/// <summary>
+		/// Variable Declaration.
+		/// </summary>
+		LifeInsuranceCRMPremiumCalendarBLMI premiumCalendarBL = null;
+		/// <summary>
+		/// Stays null when the parameterless constructor is used, and it is passed as is to the
+		/// business-logic object.
+		/// </summary>
+		DataLib datalib = null;
+
+		/// <summary>
+		/// Life Insurance CRM PremiumCalendar Default Constructor.
+		/// </summary>
+		public LifeInsuranceCRMPremiumCalendarBridgeMI()
+		{
+		}
+
+
+		/// <summary>
+		/// Life Insurance CRM PremiumCalendar Constructor with DataLib as parameter
+		/// </summary>
+		/// <param name="datalibrary">Data lib to communicate with DB</param>
+		public LifeInsuranceCRMPremiumCalendarBridgeMI(DataLib datalibrary)
+		{
+			datalib = datalibrary;
+		}
+
+		/// <summary>
+		/// This method acts as a centralized entry point for Life Insurance CRM Premium Calendar Report.
+		/// </summary>
+		/// <param name="parameters">Request parameters.</param>
+		/// <returns>DataMembers type containing the content of the renderable report.</returns>
+		public DataMembers ProcessData(ProcessParameters parameters)
+		{
+			try
+			{
+				// Must precede the call below, because the business-logic field is null until it
+				// runs.
+				CreateBLInstance();
+				return premiumCalendarBL.ProcessData(parameters);
+			}
+			catch (AppServices.Exception.Exception excep)
+			{
+				// Application exceptions pass through without being wrapped, so callers can catch
+				// that type directly.
+				throw excep;
+			}
+			catch (System.Exception exception)
+			{
+				// Other exceptions are wrapped in the application exception type, with the
+				// original kept as the inner exception.
+				throw new AppServices.Exception.Exception("SYSTEM EXCEPTION occured in Bralerio.AppServices.MediatorBridge.VMGold.MI.LifeInsuranceCRMPremiumCalendarBridge.ProcessData() " + exception.Message, exception);
+			}
+		}
+
+		/// <summary>
+		/// This method is used the create the instance for PremiumCalendar BL.
+		/// </summary>
+		private void CreateBLInstance()
+		{
+			try
+			{
+				// Built only when the field is still null, so one instance serves every request
+				// made through this bridge.
+				if (premiumCalendarBL == null)
+				{
+					premiumCalendarBL = new LifeInsuranceCRMPremiumCalendarBLMI(datalib);
+				}
+			}
+			catch (AppServices.Exception.Exception excep)
+			{
+				throw excep;
+			}
+			catch (System.Exception exception)
+			{
+				throw new AppServices.Exception.Exception("SYSTEM exception occured in Bralerio.AppServices.MediatorLayer.VMGold.MI.LifeInsuranceCRMPremiumCalendarBridge.CreateBLInstance() " + exception.Message, exception);
+			}
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+using Bralerio.AppServices.BusinessLogic.VMGold.MF;
+
+namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
+{
+	/// <summary>
+	/// Routes Mailing Label requests to MailingLabelBL, passing it the shared data library given at
+	/// construction.
+	/// </summary>
+	public class MailingLabelBridge:IReportProcess
+	{
+		/// <summary>
+		/// Variable Declaration.
+		/// </summary>
+		DataLib dataLibrary = null;
+				
+		/// <summary>
+		/// This is a constructor
+		/// </summary>
+		public MailingLabelBridge(DataLib datalib)
+		{
+			try
+			{
+				this.dataLibrary = datalib;
+			}
+			catch
+			{
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// This method acts as a centralized entry point for all Mailing Label
+		/// </summary>
+		/// <param name="parameters">This type contains the request parameters</param>
+		/// <returns>This returns the content of the renderable report</returns>
+		public DataMembers ProcessData(ProcessParameters parameters)
+		{
+			MailingLabelBL mailingLabelBL = null;
+			
+			try
+			{
+				// A new business-logic object is built on every call, so nothing is cached between
+				// requests.
+				mailingLabelBL = new MailingLabelBL(this.dataLibrary);
+				return mailingLabelBL.ProcessData(parameters);
+			}
+
+			catch
+			{
+				// Rethrows with the original stack trace intact.
+				throw;
+			}
+
+			finally
+			{
+				mailingLabelBL = null;
+			}
+		}
+	}
+}
