@@ -1,0 +1,27 @@
+using System;
+using Bralerio.Shared.Report;
+using Bralerio.Shared.DataAccess;
+
+namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
+{
+	/// <summary>
+	/// Placeholder until its report is written.
+	/// </summary>
+	public class ShortTermGainLossBL : BaseBL
+	{
+		/// <summary>
+		/// This is a constructor
+		/// </summary>
+		public ShortTermGainLossBL(DataLib datalib) : base(datalib)
+		{
+		}
+
+		/// <summary>
+		/// Not written yet.
+		/// </summary>
+		public DataMembers ProcessData(ProcessParameters parameters)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
