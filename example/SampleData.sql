@@ -30,6 +30,7 @@ INSERT INTO MFTransaction (FolioNo, SchemeCode, TranDate, TranType, Units, Amoun
 	('F002', 'S02', '2022-04-01', 'Purchase', 100, 2000),
 	('F002', 'S02', '2024-04-01', 'Purchase', 100, 2500),
 	('F005', 'S03', '2025-06-15', 'Purchase', 500, 10000),
+	('F005', 'S03', '2025-08-15', 'SIP', 25, 500),
 	('F003', 'S04', '2025-07-01', 'Purchase', 10, 10000),
 	('F003', 'S04', '2025-10-01', 'Redemption', -5, -5025),
 	('F004', 'S01', '2024-05-20', 'Purchase', 100, 4000);

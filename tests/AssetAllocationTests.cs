@@ -1,7 +1,7 @@
+using System;
 using System.Data;
 using Bralerio.Shared.Report;
 using Bralerio.AppServices.MediatorBridge.VMGold.MF;
-using System;
 using Xunit;
 
 namespace Reports.Tests
@@ -19,14 +19,14 @@ namespace Reports.Tests
 		[Fact]
 		public void AssetAllocationSplitsTheClientsValueByAssetClass()
 		{
-			DataTable table = new AssetAllocationBridge(fixture.DataLib).ProcessData(new ProcessParameters { ["ClientCode"] = "C001" }).Tables["AssetAllocation"];
+			DataTable table = DatabaseFixture.Run(new AssetAllocationBridge(fixture.DataLib), "ClientCode=C001")["AssetAllocation"];
 
 			Assert.Equal(2, table.Rows.Count);
 			Assert.Equal("Debt", table.Rows[0]["AssetClass"]);
-			Assert.Equal(10500d, table.Rows[0]["CurrentValue"]);
-			Assert.Equal(47.46d, table.Rows[0]["Percentage"]);
+			Assert.Equal(11025d, table.Rows[0]["CurrentValue"]);
+			Assert.Equal(48.68d, table.Rows[0]["Percentage"]);
 			Assert.Equal(11625d, table.Rows[1]["CurrentValue"]);
-			Assert.Equal(52.54d, table.Rows[1]["Percentage"]);
+			Assert.Equal(51.32d, table.Rows[1]["Percentage"]);
 		}
 
 		[Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 using Xunit;
 
@@ -21,6 +23,17 @@ namespace Reports.Tests
 			dataLib.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Database", "Schema.sql")));
 			dataLib.ExecuteNonQuery(data);
 			return dataLib;
+		}
+
+		/// <summary>
+		/// Runs the bridge with the Name=Value pairs as its parameters and returns its tables.
+		/// </summary>
+		public static DataTableCollection Run(IReportProcess bridge, params string[] pairs)
+		{
+			ProcessParameters parameters = new ProcessParameters();
+			foreach (string pair in pairs)
+				parameters[pair.Split('=')[0]] = pair.Split('=')[1];
+			return bridge.ProcessData(parameters).Tables;
 		}
 	}
 

@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Comprehensive Portfolio Chart: the client's holdings by scheme category.
 	/// </summary>
 	public class ComprehensivePortfolioChartBL : BaseBL
 	{
@@ -17,11 +16,15 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row a Category: NetInvested and CurrentValue.
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("ComprehensivePortfolioChart", @"
+				SELECT Category, ROUND(SUM(NetInvested), 2) AS NetInvested, ROUND(SUM(CurrentValue), 2) AS CurrentValue
+				FROM vw_Holding WHERE ClientCode = @ClientCode
+				GROUP BY Category ORDER BY Category", parameters));
 		}
 	}
 }

@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Portfolio Detail: each holding of the client, valued at the scheme's latest NAV.
 	/// </summary>
 	public class PortfolioDetailBL : BaseBL
 	{
@@ -17,11 +16,16 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row a holding: FolioNo, SchemeName, Units, NetInvested, NavDate, Nav, CurrentValue, GainLoss.
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("PortfolioDetail", @"
+				SELECT FolioNo, SchemeName, Units, NetInvested, NavDate, Nav, CurrentValue,
+					ROUND(CurrentValue - NetInvested, 2) AS GainLoss
+				FROM vw_Holding WHERE ClientCode = @ClientCode
+				ORDER BY FolioNo, SchemeName", parameters));
 		}
 	}
 }

@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Portfolio Presentation: the client's summary, asset allocation and holdings together.
 	/// </summary>
 	public class PortfolioPresentationBL : BaseBL
 	{
@@ -17,11 +16,14 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// Three tables, made by PortfolioSummaryBL, AssetAllocationBL and PortfolioDetailBL.
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(new PortfolioSummaryBL(dataLibrary).ProcessData(parameters).Tables[0],
+				new AssetAllocationBL(dataLibrary).ProcessData(parameters).Tables[0],
+				new PortfolioDetailBL(dataLibrary).ProcessData(parameters).Tables[0]);
 		}
 	}
 }

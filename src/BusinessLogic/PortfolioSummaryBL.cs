@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Portfolio Summary: the client's whole holding in one row.
 	/// </summary>
 	public class PortfolioSummaryBL : BaseBL
 	{
@@ -17,11 +16,16 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row: NetInvested, CurrentValue, GainLoss and AbsoluteReturn (100 x GainLoss / NetInvested).
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("PortfolioSummary", @"
+				SELECT ROUND(SUM(NetInvested), 2) AS NetInvested, ROUND(SUM(CurrentValue), 2) AS CurrentValue,
+					ROUND(SUM(CurrentValue) - SUM(NetInvested), 2) AS GainLoss,
+					ROUND(100.0 * (SUM(CurrentValue) - SUM(NetInvested)) / SUM(NetInvested), 2) AS AbsoluteReturn
+				FROM vw_Holding WHERE ClientCode = @ClientCode", parameters));
 		}
 	}
 }
