@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Folio Ledger: every transaction of one folio with its running unit balance.
 	/// </summary>
 	public class FolioLedgerBL : BaseBL
 	{
@@ -17,11 +16,18 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// Each transaction by scheme then date: SchemeName, TranDate, TranType, Units, Amount and BalanceUnits, the running units of that scheme in the folio.
 		/// </summary>
+		/// <param name="parameters">FolioNo</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("FolioLedger", @"
+				SELECT s.SchemeName, t.TranDate, t.TranType, ROUND(t.Units, 4) AS Units, ROUND(t.Amount, 2) AS Amount,
+					ROUND(SUM(t.Units) OVER (PARTITION BY t.SchemeCode ORDER BY t.TranDate, t.TranId), 4) AS BalanceUnits
+				FROM MFTransaction t
+				JOIN Scheme s ON s.SchemeCode = t.SchemeCode
+				WHERE t.FolioNo = @FolioNo
+				ORDER BY s.SchemeName, t.TranDate, t.TranId", parameters));
 		}
 	}
 }

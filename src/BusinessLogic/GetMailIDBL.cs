@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Get Mail ID: the e-mail addresses of a family's clients.
 	/// </summary>
 	public class GetMailIDBL : BaseBL
 	{
@@ -17,11 +16,15 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// The family's clients with a non-empty Email: ClientCode, ClientName, Email.
 		/// </summary>
+		/// <param name="parameters">FamilyCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("GetMailID", @"
+				SELECT ClientCode, ClientName, Email FROM Client
+				WHERE FamilyCode = @FamilyCode AND IFNULL(Email, '') <> ''
+				ORDER BY ClientCode", parameters));
 		}
 	}
 }

@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Mailing Label: a postal label for each client with an address.
 	/// </summary>
 	public class MailingLabelBL : BaseBL
 	{
@@ -17,11 +16,15 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// Each client with an Address, by PinCode then ClientName: ClientName and a three-line Label of name, address and "City - PinCode".
 		/// </summary>
+		/// <param name="parameters">none</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("MailingLabel", @"
+				SELECT ClientName, ClientName || char(10) || Address || char(10) || City || ' - ' || PinCode AS Label
+				FROM Client WHERE IFNULL(Address, '') <> ''
+				ORDER BY PinCode, ClientName", parameters));
 		}
 	}
 }
