@@ -1,13 +1,12 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Short Term Gain Loss: the realised gains of the period held for 365 days or less.
 	/// </summary>
-	public class ShortTermGainLossBL : BaseBL
+	public class ShortTermGainLossBL : FifoLotBL
 	{
 		/// <summary>
 		/// This is a constructor
@@ -17,11 +16,12 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// The GainLossBL rows whose Term is Short.
 		/// </summary>
+		/// <param name="parameters">ClientCode, FromDate, ToDate</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return GainLossOfTerm(parameters, "Short", "ShortTermGainLoss");
 		}
 	}
 }
