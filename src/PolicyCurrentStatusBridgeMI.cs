@@ -64,7 +64,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 			{
 				// Other exceptions are wrapped in the application exception type, with the
 				// original kept as the inner exception.
-				throw new AppServices.Exception.Exception("SYSTEM EXCEPTION occured in Bralerio.AppServices.MediatorBridge.VMGold.MI.CashFlowChartBridge.ProcessData() " + exception.Message, exception);
+				throw new AppServices.Exception.Exception("SYSTEM EXCEPTION occured in Bralerio.AppServices.MediatorBridge.VMGold.MI.PolicyCurrentStatusBridge.ProcessData() " + exception.Message, exception);
 			}
 		}
 

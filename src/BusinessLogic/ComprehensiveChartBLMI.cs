@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Comprehensive Chart: the client's cover and premium by plan type.
 	/// </summary>
 	public class ComprehensiveChartBLMI : BaseBL
 	{
@@ -17,11 +16,15 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row a PlanType: Policies, SumAssured, AnnualPremium.
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("ComprehensiveChart", @"
+				SELECT PlanType, COUNT(*) AS Policies, ROUND(SUM(SumAssured), 2) AS SumAssured, ROUND(SUM(AnnualPremium), 2) AS AnnualPremium
+				FROM vw_Policy WHERE ClientCode = @ClientCode
+				GROUP BY PlanType ORDER BY PlanType", parameters));
 		}
 	}
 }

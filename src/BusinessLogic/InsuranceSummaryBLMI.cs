@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Insurance Summary: the client's policies.
 	/// </summary>
 	public class InsuranceSummaryBLMI : BaseBL
 	{
@@ -17,11 +16,16 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row a policy: PolicyNo, InsurerName, ProductName, PlanType, SumAssured, Premium, PremiumFrequency, AnnualPremium, CommencementDate, MaturityDate, MaturityAmount.
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("InsuranceSummary", @"
+				SELECT PolicyNo, InsurerName, ProductName, PlanType, SumAssured, Premium, PremiumFrequency,
+					ROUND(AnnualPremium, 2) AS AnnualPremium, CommencementDate, MaturityDate, MaturityAmount
+				FROM vw_Policy WHERE ClientCode = @ClientCode
+				ORDER BY PolicyNo", parameters));
 		}
 	}
 }

@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Policy Current Status: where each of the client's policies stands on a date.
 	/// </summary>
 	public class PolicyCurrentStatusBLMI : BaseBL
 	{
@@ -17,11 +16,19 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row a policy: PolicyNo, ProductName, NextDueDate, MaturityDate, Status: Matured once AsOnDate reaches MaturityDate; else Fully Paid when NextDueDate reaches PremiumEndDate; else Lapsed past 30 days of grace after NextDueDate; else In Force.
 		/// </summary>
+		/// <param name="parameters">ClientCode, AsOnDate</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("PolicyCurrentStatus", @"
+				SELECT PolicyNo, ProductName, NextDueDate, MaturityDate,
+					CASE WHEN @AsOnDate >= MaturityDate THEN 'Matured'
+						WHEN NextDueDate >= PremiumEndDate THEN 'Fully Paid'
+						WHEN @AsOnDate > date(NextDueDate, '+30 days') THEN 'Lapsed'
+						ELSE 'In Force' END AS Status
+				FROM vw_Policy WHERE ClientCode = @ClientCode
+				ORDER BY PolicyNo", parameters));
 		}
 	}
 }

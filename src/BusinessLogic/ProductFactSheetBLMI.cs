@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// Product Fact Sheet: one insurance product.
 	/// </summary>
 	public class ProductFactSheetBLMI : BaseBL
 	{
@@ -17,11 +16,14 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// One row: the Product's columns.
 		/// </summary>
+		/// <param name="parameters">ProductCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("ProductFactSheet", @"
+				SELECT ProductCode, InsurerName, ProductName, PlanType, MinEntryAge, MaxEntryAge, MinSumAssured, Features
+				FROM Product WHERE ProductCode = @ProductCode", parameters));
 		}
 	}
 }
