@@ -12,14 +12,16 @@ namespace Reports.Tests
 	/// </summary>
 	public class DatabaseFixture
 	{
-		public DataLib DataLib { get; } = Create(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "SampleData.sql")));
+		public static readonly string SampleData = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "SampleData.sql"));
+
+		public DataLib DataLib { get; } = Create(SampleData);
 
 		/// <summary>
-		/// A new in-memory database with the schema and the given data.
+		/// A new database, in memory unless another connection string is given, with the schema and the given data.
 		/// </summary>
-		public static DataLib Create(string data)
+		public static DataLib Create(string data, string connectionString = "Data Source=:memory:")
 		{
-			DataLib dataLib = new DataLib("Data Source=:memory:");
+			DataLib dataLib = new DataLib(connectionString);
 			dataLib.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Database", "Schema.sql")));
 			dataLib.ExecuteNonQuery(data);
 			return dataLib;

@@ -1,11 +1,10 @@
-using System;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
 namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 {
 	/// <summary>
-	/// Placeholder until its report is written.
+	/// LI Digital Handbook: the client, their policies and their ULIP funds together.
 	/// </summary>
 	public class LIDigitalHandbookBL : BaseBL
 	{
@@ -17,11 +16,15 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Not written yet.
+		/// Three tables: the client's row of Client, and the tables of InsuranceSummaryBLMI and
+		/// InsurerUlipFundValuationBLMI.
 		/// </summary>
+		/// <param name="parameters">ClientCode</param>
 		public DataMembers ProcessData(ProcessParameters parameters)
 		{
-			throw new NotImplementedException();
+			return ToDataMembers(GetTable("Client", "SELECT * FROM Client WHERE ClientCode = @ClientCode", parameters),
+				new InsuranceSummaryBLMI(dataLibrary).ProcessData(parameters).Tables[0],
+				new InsurerUlipFundValuationBLMI(dataLibrary).ProcessData(parameters).Tables[0]);
 		}
 	}
 }
