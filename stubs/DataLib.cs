@@ -41,6 +41,9 @@ namespace Bralerio.Shared.DataAccess
 		{
 			using (SqliteCommand command = new SqliteCommand(sql, connection))
 			{
+				// Creates the parameter collection even when it stays empty, so that the error for a
+				// missing parameter names it.
+				command.Parameters.Clear();
 				if (parameters != null)
 				{
 					foreach (KeyValuePair<string, object> parameter in parameters)
