@@ -31,7 +31,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 		}
 
 		/// <summary>
-		/// Plays the client's transactions dated up to upToDate, in TranDate then TranId order. Each
+		/// Plays the client's transactions dated up to upToDate, per folio and scheme in TranDate then TranId order. Each
 		/// piece a redemption takes from a lot is added to realised; the lots left are returned, each
 		/// with the scheme's latest NAV dated up to upToDate (0 when there is none).
 		/// </summary>
