@@ -86,6 +86,20 @@ namespace Reports.Tests
 		}
 
 		[Fact]
+		public void ADateMovedPastTheEndOfAShortMonthFallsOnItsLastDay()
+		{
+			Bralerio.Shared.DataAccess.DataLib dataLib = DatabaseFixture.Create(DatabaseFixture.SampleData + @"
+				INSERT INTO Policy VALUES ('POL7', 'C004', 'P03', 600000, 5000, 12, '2024-01-31', 5, 10, 0, '2025-01-31'),
+					('POL8', 'C004', 'P01', 600000, 9000, 1, '2024-02-29', 1, 5, 0, '2025-02-28');");
+
+			DataTable calendar = DatabaseFixture.Run(new PremiumCalendarBridgeMI(dataLib), "ClientCode=C004", "Year=2024")[0];
+			DataTable status = DatabaseFixture.Run(new PolicyCurrentStatusBridgeMI(dataLib), "ClientCode=C004", "AsOnDate=2025-06-30")[0];
+
+			Assert.All(calendar.Rows[0].ItemArray.Skip(2).Take(12), premium => Assert.Equal(5000d, premium));
+			Assert.Equal("Fully Paid", status.Rows[1]["Status"]);
+		}
+
+		[Fact]
 		public void PolicyFactSheetCountsThePremiumsPaid()
 		{
 			DataRow row = DatabaseFixture.Run(new PolicyFactSheetBridgeMI(fixture.DataLib), "PolicyNo=POL1")[0].Rows[0];

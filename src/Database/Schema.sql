@@ -1,4 +1,5 @@
--- The reports' tables and views, for SQLite. Dates are TEXT yyyy-MM-dd.
+-- The reports' tables and views, for SQLite. Dates are TEXT yyyy-MM-dd; a date moved by months or
+-- years past the end of a shorter month falls on its last day ('floor'), not in the next month.
 CREATE TABLE Client (ClientCode TEXT PRIMARY KEY, ClientName TEXT, FamilyCode TEXT, PAN TEXT, Email TEXT, Address TEXT, City TEXT, PinCode TEXT);
 CREATE TABLE Scheme (SchemeCode TEXT PRIMARY KEY, SchemeName TEXT, AMCName TEXT, AssetClass TEXT, Category TEXT, IsELSS INTEGER);
 CREATE TABLE SchemeNav (SchemeCode TEXT, NavDate TEXT, Nav REAL);
@@ -23,8 +24,8 @@ HAVING ROUND(SUM(t.Units), 4) > 0;
 
 CREATE VIEW vw_Policy AS
 SELECT p.*, r.InsurerName, r.ProductName, r.PlanType, p.Premium * p.PremiumFrequency AS AnnualPremium,
-	date(p.CommencementDate, '+' || p.PremiumPayingTerm || ' years') AS PremiumEndDate,
-	date(p.CommencementDate, '+' || p.PolicyTerm || ' years') AS MaturityDate
+	date(p.CommencementDate, '+' || p.PremiumPayingTerm || ' years', 'floor') AS PremiumEndDate,
+	date(p.CommencementDate, '+' || p.PolicyTerm || ' years', 'floor') AS MaturityDate
 FROM Policy p
 JOIN Product r ON r.ProductCode = p.ProductCode;
 
@@ -36,7 +37,7 @@ WITH RECURSIVE Installment (PolicyNo, InstallmentNo) AS (
 	WHERE i.InstallmentNo + 1 < p.PremiumPayingTerm * p.PremiumFrequency
 )
 SELECT p.PolicyNo, p.ClientCode, i.InstallmentNo,
-	date(p.CommencementDate, '+' || (i.InstallmentNo * 12 / p.PremiumFrequency) || ' months') AS DueDate, p.Premium
+	date(p.CommencementDate, '+' || (i.InstallmentNo * 12 / p.PremiumFrequency) || ' months', 'floor') AS DueDate, p.Premium
 FROM Installment i
 JOIN Policy p ON p.PolicyNo = i.PolicyNo;
 
