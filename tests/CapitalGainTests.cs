@@ -1,4 +1,5 @@
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Bralerio.AppServices.MediatorBridge.VMGold.MF;
 using Xunit;
@@ -73,6 +74,23 @@ namespace Reports.Tests
 			Assert.Equal(new object[] { "F002", "Beta Tax Saver Fund", "2022-04-01", "2025-04-01", 100m, 0m, 0m }, before.Rows[0].ItemArray);
 			Assert.Equal(new object[] { 100m, 2800m }, new[] { on.Rows[0]["AvailableUnits"], on.Rows[0]["AvailableValue"] });
 			Assert.Equal(0m, on.Rows[1]["AvailableUnits"]);
+		}
+
+		[Fact]
+		public void ELSSLockInEndDateStaysGregorianUnderAThaiCulture()
+		{
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+			try
+			{
+				DataTable table = DatabaseFixture.Run(new ELSSRedemptionsAvailableBridge(fixture.DataLib), "ClientCode=C001", "AsOnDate=2025-04-01")[0];
+
+				Assert.Equal("2025-04-01", table.Rows[0]["LockInEndDate"]);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using Bralerio.Shared.Report;
 using Bralerio.Shared.DataAccess;
 
@@ -35,7 +36,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
 					continue;
 				DateTime lockInEndDate = ParseDate(lot.PurchaseDate).AddYears(3);
 				decimal availableUnits = lockInEndDate <= ParseDate(asOnDate) ? lot.Units : 0;
-				table.Rows.Add(lot.FolioNo, lot.SchemeName, lot.PurchaseDate, lockInEndDate.ToString("yyyy-MM-dd"), Math.Round(lot.Units, 4), Math.Round(availableUnits, 4), Math.Round(availableUnits * lot.Nav, 2));
+				table.Rows.Add(lot.FolioNo, lot.SchemeName, lot.PurchaseDate, lockInEndDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), Math.Round(lot.Units, 4), Math.Round(availableUnits, 4), Math.Round(availableUnits * lot.Nav, 2));
 			}
 			return ToDataMembers(table);
 		}
